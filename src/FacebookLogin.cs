@@ -122,7 +122,7 @@ public class FacebookLogin : MonoBehaviour
         }
     }
 
-    void LoginCallBack(IResult result)
+    public void LoginCallBack(IResult result)
     {
 
         if (!string.IsNullOrEmpty(result.Error) || result.Cancelled)
