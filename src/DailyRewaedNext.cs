@@ -12,9 +12,10 @@ public class DailyRewaedNext : MonoBehaviour
     DateTime _nextFreeTurnTime;
     private void Start()
     {
-        // Overwrites any stored time on every start, so the next reward is always due 24 hours
-        // after this launch rather than after the last reward.
-        PlayerPrefs.SetString(LAST_FREE_TURN_TIME_NAME, DateTime.Now.Ticks.ToString());
+        if (!PlayerPrefs.HasKey(LAST_FREE_TURN_TIME_NAME))
+        {
+            PlayerPrefs.SetString(LAST_FREE_TURN_TIME_NAME, DateTime.Now.Ticks.ToString());
+        }
         SetNextFreeTime();
     }
     public void SetNextFreeTime()

@@ -12,8 +12,6 @@ public class FacebookLogin : MonoBehaviour
 
     private void Awake()
     {
-        // A second copy destroys its own object but still runs the lines below, including another
-        // FB.Init.
         if (Instance == null)
         {
             Instance = this;
@@ -21,6 +19,7 @@ public class FacebookLogin : MonoBehaviour
         else if (Instance != null)
         {
             Destroy(gameObject);
+            return;
         }
 
         DontDestroyOnLoad(gameObject);

@@ -36,6 +36,7 @@ namespace UnityEngine
         static readonly Dictionary<string, string> values = new();
         public static string GetString(string key, string defaultValue) => values.GetValueOrDefault(key, defaultValue);
         public static void SetString(string key, string value) => values[key] = value;
+        public static bool HasKey(string key) => values.ContainsKey(key);
     }
 
     public static class Debug

@@ -30,7 +30,7 @@ public class JobTests
         Assert.InRange(long.Parse(PlayerPrefs.GetString("LastRewardTimeTicks", "")), before, DateTime.Now.Ticks);
         var stored = new DateTime(2026, 12, 13, 8, 0, 0);
         PlayerPrefs.SetString("LastRewardTimeTicks", stored.Ticks.ToString());
-        reward.SetNextFreeTime();
+        reward = new GameObject().AddComponent<DailyRewaedNext>();
         var next = typeof(DailyRewaedNext).GetField("_nextFreeTurnTime", BindingFlags.NonPublic | BindingFlags.Instance);
         Assert.Equal(stored.AddDays(1), next.GetValue(reward));
     }
@@ -44,6 +44,9 @@ public class JobTests
         Assert.Contains("saved", console.ToString());
         Assert.False(map.Fb_loginButton.activeSelf);
         Assert.True(map.fb_InviteButton.activeSelf);
+        new GameObject().AddComponent<FacebookLogin>();
+        Assert.Same(facebook, FacebookLogin.Instance);
+        Assert.Equal(2, console.ToString().Split("saved").Length);
     }
 
     [Fact]
