@@ -87,14 +87,13 @@ public class FacebookLogin : MonoBehaviour
 
         if ((string.IsNullOrEmpty(result.Error)) && (result.Texture != null))
         {
-            Sprite finalvestor = new Sprite();
             // Uses only the bottom-left 50 by 50 pixels of the returned texture, pivot at the
             // lower-left corner.
-            finalvestor = Sprite.Create(result.Texture, new Rect(0, 0, 50, 50), new Vector2(0, 0), 1.0f);
-            fb_image = finalvestor;
+            Sprite profileSprite = Sprite.Create(result.Texture, new Rect(0, 0, 50, 50), new Vector2(0, 0), 1.0f);
+            fb_image = profileSprite;
             if (MapScene.Instance != null)
             {
-                MapScene.Instance.FB_ProfilePic.sprite = finalvestor;
+                MapScene.Instance.FB_ProfilePic.sprite = profileSprite;
 
             }
         }
