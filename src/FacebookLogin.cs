@@ -64,7 +64,7 @@ public class FacebookLogin : MonoBehaviour
             FB.ShareLink(
             contentURL: new System.Uri("https://fb.developer.example/juicemastersgame/sharing/share.php"),
             contentTitle: "Level Completed",
-            contentDescription: ("Completed Level " +level.ToString()+ " with score of " +score.ToString()+ "!"),
+            contentDescription: ("Completed Level " +level.ToString()+ " with score of " +score+ "!"),
             photoURL: new System.Uri("https://fb.developer.example/juicemastersgame/sharing/share.png"),
             callback: ShareCallback);
         }
